@@ -120,7 +120,8 @@ namespace 智能任务管理_阉割版_.本地数据库管理
             // 
             // shijian
             // 
-            this.shijian.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.shijian.CustomFormat = "HH:mm";
+            this.shijian.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.shijian.ShowUpDown = true;
             this.shijian.Location = new System.Drawing.Point(90, 111);
             this.shijian.Name = "shijian";

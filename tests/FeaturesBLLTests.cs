@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using FeaturesBLL.XML;
+using Xunit;
+
+namespace 智能任务管理_阉割版_.Tests
+{
+    public class FeaturesBLLTests
+    {
+        [Fact]
+        public void SetXmlWritesOneSettingThatGetXmlReadsAndFailsAsDocumented()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "<Config><Name>old</Name><Other>keep</Other></Config>");
+
+            Assert.True(Modify.SetXml(path, "Name", "新值"));
+            Assert.Equal("新值", Modify.GetXml(path, "Name"));
+            Assert.Equal("keep", Modify.GetXml(path, "Other"));
+
+            Assert.False(Modify.SetXml(path, "Missing", "x"));
+            Assert.False(Modify.SetXml(path + ".none", "Name", "x"));
+            Assert.ThrowsAny<Exception>(() => Modify.GetXml(path, "Missing"));
+        }
+
+        [Fact]
+        public void GetDateAddsDaysAcrossMonthAndYearEnds()
+        {
+            var operation = new FeaturesBLL.Public.Operation();
+            Assert.Equal("170802", operation.GetDate("170730", 3));
+            Assert.Equal("180101", operation.GetDate("171231", 1));
+        }
+    }
+}

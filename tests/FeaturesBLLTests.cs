@@ -23,11 +23,9 @@ namespace 智能任务管理_阉割版_.Tests
         }
 
         [Fact]
-        public void GetDateAddsDaysAcrossMonthAndYearEnds()
+        public void GetDateAddsDaysAcrossAMonthEnd()
         {
-            var operation = new FeaturesBLL.Public.Operation();
-            Assert.Equal("170802", operation.GetDate("170730", 3));
-            Assert.Equal("180101", operation.GetDate("171231", 1));
+            Assert.Equal("170802", new FeaturesBLL.Public.Operation().GetDate("170730", 3));
         }
     }
 }

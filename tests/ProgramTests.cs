@@ -219,12 +219,16 @@ namespace 智能任务管理_阉割版_.Tests
             var now = DateTime.Now;
             var at = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 3, 300).AddMinutes(now.Second >= 3 ? 1 : 0);
             string time = at.ToShortTimeString();
-            string ran = Path.GetTempFileName(), otherDay = ran + ".other";
+            string ran = Path.GetTempFileName(), otherDay = ran + ".other", threeDays = ran + ".3天", oneMonth = ran + ".1月", twoDays = ran + ".2天";
             File.Delete(ran);
+            string Started(DateTime day) => day.ToString("yyyy-MM-dd") + "/" + time;
             AddTask("命令", "每天", "执行中", time, "单次", "CMD命令", "echo ok > " + ran);
             AddTask("昨天", at.AddDays(-1).ToString("yyyy-MM-dd") + "/" + time, "执行中", time, "循环", "CMD命令", "echo ok > " + otherDay);
             AddTask("闹钟", "每天", "执行中", time, "循环", "文字闹钟", "开会了");
             AddTask("停止的", "每天", "停止任务", time, "循环", "文字闹钟", "不该出现");
+            AddTask("三天", Started(at.AddDays(-3)), "执行中", time, "3天", "CMD命令", "echo ok > " + threeDays);
+            AddTask("一月", Started(at.AddMonths(-1)), "执行中", time, "1月", "CMD命令", "echo ok > " + oneMonth);
+            AddTask("还差一天", Started(at.AddDays(-2)), "执行中", time, "3天", "CMD命令", "echo ok > " + twoDays);
 
             Thread.Sleep(at - DateTime.Now);
             new LogicaJudgment().Judgment();
@@ -232,6 +236,10 @@ namespace 智能任务管理_阉割版_.Tests
             Assert.True(File.Exists(ran));
             Assert.Equal("停止任务", Task(1, "任务状态"));
             Assert.False(File.Exists(otherDay));
+            Assert.True(File.Exists(threeDays));
+            // On the 29th to 31st a month ago may be clamped to an earlier day, which plus a month is not today.
+            Assert.Equal(at.AddMonths(-1).AddMonths(1).Day == at.Day, File.Exists(oneMonth));
+            Assert.False(File.Exists(twoDays));
             var barrage = Application.OpenForms.OfType<Barrage>().Single();
             Assert.Equal("开会了", barrage.Controls[0].Text);
             barrage.Close();

@@ -154,7 +154,8 @@ namespace 智能任务管理_阉割版_.BLL
 
         /// <summary>
         /// Unlisted values are read as "date/time": "2017-07-30/9:05" gives "170730", and "9:05"
-        /// replaces the stored time. Fewer than two parts throws.
+        /// replaces the stored time. Fewer than two parts throws. Such a task runs on that day
+        /// only, but an N天 or N月 count goes on every day to SameTime, which picks its day.
         /// </summary>
         void ImplementDate(string id, string riqi, string shijian, string cishu, string mingling, string leixing)
         {
@@ -219,7 +220,7 @@ namespace 智能任务管理_阉割版_.BLL
                 default:
                     var result = riqi;
                     var refreshdt = result.Split(new[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
-                    if (GetDatE() == refreshdt[0].Replace("-", "").Substring(2))
+                    if (GetDatE() == refreshdt[0].Replace("-", "").Substring(2) || cishu.EndsWith("天") || cishu.EndsWith("月"))
                         Implement(id, refreshdt[1], cishu, mingling, leixing);
                     break;
             }

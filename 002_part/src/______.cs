@@ -287,6 +287,7 @@ namespace 智能任务管理_阉割版_
 
         private void tuichu_Click(object sender, EventArgs e)
         {
+            nco_tuopancaidan.Dispose();
             Application.Exit();
         }
 

@@ -223,7 +223,7 @@ namespace 智能任务管理_阉割版_.Tests
             File.Delete(ran);
             string Started(DateTime day) => day.ToString("yyyy-MM-dd") + "/" + time;
             AddTask("命令", "每天", "执行中", time, "单次", "CMD命令", "echo ok > " + ran);
-            AddTask("昨天", at.AddDays(-1).ToString("yyyy-MM-dd") + "/" + time, "执行中", time, "循环", "CMD命令", "echo ok > " + otherDay);
+            AddTask("昨天", Started(at.AddDays(-1)), "执行中", time, "循环", "CMD命令", "echo ok > " + otherDay);
             AddTask("闹钟", "每天", "执行中", time, "循环", "文字闹钟", "开会了");
             AddTask("停止的", "每天", "停止任务", time, "循环", "文字闹钟", "不该出现");
             AddTask("三天", Started(at.AddDays(-3)), "执行中", time, "3天", "CMD命令", "echo ok > " + threeDays);

@@ -243,6 +243,11 @@ namespace 智能任务管理_阉割版_.Tests
             var barrage = Application.OpenForms.OfType<Barrage>().Single();
             Assert.Equal("开会了", barrage.Controls[0].Text);
             barrage.Close();
+
+            // A command that writes more to stderr than its pipe holds still ends.
+            var noisy = ran + ".stderr";
+            Assert.True(System.Threading.Tasks.Task.Run(() => LogicaJudgment.CMD("head -c 200000 /dev/zero >&2; echo ok > " + noisy)).Wait(30000));
+            Assert.True(File.Exists(noisy));
         }
     }
 }

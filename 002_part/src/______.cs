@@ -17,17 +17,19 @@ namespace 智能任务管理_阉割版_
             InitializeComponent();
         }
         /// <summary>
-        /// The registry Run entry is written before the database is set up. A failure in either
-        /// disables the clock and shows the message.
+        /// The registry Run entry is written after the database is set up and the list loaded, as
+        /// its message box lets the clock tick. A failure to write it (no administrator rights)
+        /// only shows its message; a failure in setup or the list load disables the clock.
         /// </summary>
         private void 智能任务管理_Load(object sender, EventArgs e)//启动模块
         {
             try
             {
                 //初始化：
-                Opening(true);//添加开机运行
                 on.EstablishDb();
                 F5();
+                try { Opening(true); }//添加开机运行
+                catch (Exception ex) { MessageBox.Show(ex.Message, "错误提示"); }
             }
             catch (Exception ex)
             {
@@ -282,7 +284,8 @@ namespace 智能任务管理_阉割版_
 
         private void quxiaokaiji_Click(object sender, EventArgs e)
         {
-            Opening(false);
+            try { Opening(false); }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "错误提示"); }
         }
 
         private void tuichu_Click(object sender, EventArgs e)

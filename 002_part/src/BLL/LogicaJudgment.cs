@@ -247,12 +247,12 @@ namespace 智能任务管理_阉割版_.BLL
                 if (db.ExecuteScalar("select 单双休 from config where ID=1", "单双休").ToString() == "单")
                 {
                     db.ExecuteNonQuery($"update config set 写入日期='{week}', 单双休='双'", null);
-                    Operation.Ds = true;
+                    Operation.Ds = false;
                 }
                 else
                 {
                     db.ExecuteNonQuery($"update config set 写入日期='{week}', 单双休='单'", null);
-                    Operation.Ds = false;
+                    Operation.Ds = true;
                 }
             }
         }
@@ -285,9 +285,10 @@ namespace 智能任务管理_阉割版_.BLL
                 StartInfo = { FileName = "cmd.exe", UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, CreateNoWindow = true }
             };
             p.Start();
+            p.BeginErrorReadLine();
             // "&exit" ends cmd.exe after the command, so the read below can reach end of stream.
-            // Stdout is drained before WaitForExit so a full pipe cannot block the child. This
-            // blocks the caller until the command finishes.
+            // Stderr is drained in the background and stdout before WaitForExit, so a full pipe
+            // cannot block the child. This blocks the caller until the command finishes.
             p.StandardInput.WriteLine(cmd + "&exit");
             p.StandardInput.AutoFlush = true;
             var output = p.StandardOutput.ReadToEnd();

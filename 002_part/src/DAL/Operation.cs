@@ -79,6 +79,7 @@ namespace 智能任务管理_阉割版_.DAL
                     var reader = cmd.ExecuteReader();
                     reader.Read();
                     var s1 = reader.GetInt32(0);
+                    reader.Close();
                     conn.Close();
                     conn.Dispose();
                     return s1;

@@ -194,8 +194,8 @@ namespace 智能任务管理_阉割版_
         }
 
         /// <summary>
-        /// Fires every second from shizhong. Operation.second counts ticks since start and branch
-        /// is whole minutes, so 125 ticks give branch 2. Due-task checks run on every tick. Any
+        /// Fires every second from shizhong. Operation.second counts ticks since start and minute
+        /// is whole minutes, so 125 ticks give minute 2. Due-task checks run on every tick. Any
         /// exception turns the clock off, so nothing is checked until restart.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
@@ -203,7 +203,7 @@ namespace 智能任务管理_阉割版_
             try
             {
                 Operation.second++;
-                Operation.branch = Operation.second / 60;
+                Operation.minute = Operation.second / 60;
                 // A task editor is open elsewhere. timer2 then polls until editing ends, so the
                 // list reloads after the edit is saved.
                 if (Operation.Sf == true) timer2.Enabled = true;//如果有任务开始编辑，启用循环

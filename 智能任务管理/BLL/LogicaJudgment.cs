@@ -54,11 +54,11 @@ namespace 智能任务管理_阉割版_.BLL
 
         void Implement(string id, string shijian, string cishu, string mingling, string leixing)
         {
-            // An "N分" count runs as soon as N equals Operation.branch, before and regardless of
+            // An "N分" count runs as soon as N equals Operation.minute, before and regardless of
             // the time check below. It then zeroes Operation.second.
             if (cishu.EndsWith("分"))
             {
-                if (Convert.ToInt32(cishu.Replace("分", "")) == Operation.branch)
+                if (Convert.ToInt32(cishu.Replace("分", "")) == Operation.minute)
                 {
                     ImplementType(id, mingling, leixing);
                     Operation.second = 0;
@@ -67,7 +67,7 @@ namespace 智能任务管理_阉割版_.BLL
 
             // The stored time must equal the current culture's short-time string exactly, or
             // nothing below runs.
-            if (shijian != GetDate()) return;
+            if (shijian != GetTime()) return;
 
             switch (cishu)
             {
@@ -96,16 +96,16 @@ namespace 智能任务管理_阉割版_.BLL
 
             // The effective-date value is "date/..."; only the part before the first "/" is used,
             // as yyMMdd.
-            var refreshdt = riqi.Split(new[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
+            var dateParts = riqi.Split(new[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
 
             var f1 = new FeaturesBLL.Public.Operation();
 
             if (cishu.EndsWith("天"))
-                if (f1.GetDate(refreshdt[0].Replace("-", "").Substring(2), Convert.ToInt32(cishu.Replace("天", ""))) == GetDatE())
+                if (f1.GetDate(dateParts[0].Replace("-", "").Substring(2), Convert.ToInt32(cishu.Replace("天", ""))) == GetToday())
                     ImplementType(id, mingling, leixing);
 
             if (cishu.EndsWith("月"))
-                if (GetplusMonth(refreshdt[0].Replace("-", "").Substring(2), Convert.ToInt32(cishu.Replace("月", ""))) == GetDatE())
+                if (GetplusMonth(dateParts[0].Replace("-", "").Substring(2), Convert.ToInt32(cishu.Replace("月", ""))) == GetToday())
                     ImplementType(id, mingling, leixing);
         }
 
@@ -163,7 +163,7 @@ namespace 智能任务管理_阉割版_.BLL
             {
                 case "工作日":
                     if (GetWeek() != "星期日" && GetWeek() != "星期六")
-                        if (shijian == GetDate())
+                        if (shijian == GetTime())
                             Implement(id, shijian, cishu, mingling, leixing);
                     break;
                 case "周末":
@@ -219,9 +219,9 @@ namespace 智能任务管理_阉割版_.BLL
                     break;
                 default:
                     var result = riqi;
-                    var refreshdt = result.Split(new[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
-                    if (GetDatE() == refreshdt[0].Replace("-", "").Substring(2) || cishu.EndsWith("天") || cishu.EndsWith("月"))
-                        Implement(id, refreshdt[1], cishu, mingling, leixing);
+                    var dateParts = result.Split(new[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
+                    if (GetToday() == dateParts[0].Replace("-", "").Substring(2) || cishu.EndsWith("天") || cishu.EndsWith("月"))
+                        Implement(id, dateParts[1], cishu, mingling, leixing);
                     break;
             }
         }
@@ -265,7 +265,7 @@ namespace 智能任务管理_阉割版_.BLL
             return week;
         }
 
-        string GetDate()
+        string GetTime()
         {
             return DateTime.Now.ToShortTimeString();
         }
@@ -273,7 +273,7 @@ namespace 智能任务管理_阉割版_.BLL
         /// <summary>
         /// Today as yyMMdd, the format every stored date is reduced to before comparing.
         /// </summary>
-        string GetDatE()
+        string GetToday()
         {
             return DateTime.Now.ToString("yyyy-MM-dd").Replace("-", "").Substring(2);
         }

@@ -6,7 +6,7 @@ using System.IO;
 namespace 智能任务管理_阉割版_.DAL
 {
     /// <summary>
-    /// Static fields are process-wide state shared with the scheduler; branch and second feed its
+    /// Static fields are process-wide state shared with the scheduler; minute and second feed its
     /// minute-interval check.
     /// </summary>
     class Operation
@@ -14,7 +14,7 @@ namespace 智能任务管理_阉割版_.DAL
         public static int Id;
         public static bool Sf;
         public static bool Ds;
-        public static int branch;
+        public static int minute;
         public static int second;
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using Microsoft.Win32;
@@ -64,7 +63,6 @@ namespace 智能任务管理_阉割版_
             }
             else//取消开机启动
             {
-                string str = Application.ExecutablePath;//获取执行文件路径(当前程序所在的完整路径)
                 RegistryKey rkLocalEntry = Registry.LocalMachine;
                 RegistryKey rk = rkLocalEntry.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
                 rk.DeleteValue("智能任务管理", false);
@@ -85,13 +83,11 @@ namespace 智能任务管理_阉割版_
                 conn_string.DataSource = Operation.path;
                 conn.ConnectionString = conn_string.ToString();
                 conn.Open();
-                string str = "SELECT * FROM renwu";//查找全部任务
                 SQLiteCommand cmd = new SQLiteCommand();
-                cmd.CommandText = str;
+                cmd.CommandText = "SELECT * FROM renwu";//查找全部任务
                 cmd.Connection = conn;
                 using (SQLiteDataReader dr = cmd.ExecuteReader())//读取数据
                 {
-                    StringBuilder builder = new StringBuilder();
                     while (dr.Read())
                     {
                         ListViewItem xj1 = new ListViewItem(dr.GetInt32(0).ToString());//任务编号

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using FeaturesBLL.Public;
 using 智能任务管理_阉割版_.DAL;
-using Control = System.Windows.Forms.Control;
 using Operation = 智能任务管理_阉割版_.DAL.Operation;
 
 namespace 智能任务管理_阉割版_.BLL
@@ -42,13 +41,13 @@ namespace 智能任务管理_阉割版_.BLL
             for (var i = 0; i < dt.Rows.Count; i++)
                 if (dt.Rows[i]["任务状态"].ToString() == "执行中")
                 {
-                    var id = Convert.ToInt32(dt.Rows[i]["ID"]);
+                    var id = dt.Rows[i]["ID"].ToString();
                     var shijian = dt.Rows[i]["执行时间"].ToString();
                     var cishu = dt.Rows[i]["执行次数"].ToString();
                     var leixing = dt.Rows[i]["执行类型"].ToString();
                     var mingling = dt.Rows[i]["执行命令"].ToString();
                     var riqi = dt.Rows[i]["生效日期"].ToString();
-                    ImplementDate(id.ToString(), riqi, shijian, cishu, mingling, leixing);
+                    ImplementDate(id, riqi, shijian, cishu, mingling, leixing);
                 }
         }
 
@@ -118,16 +117,11 @@ namespace 智能任务管理_阉割版_.BLL
             var year = date.Substring(0, 2);
             var month = date.Substring(2, 2);
             var day = date.Substring(4, 2);
-            var rmonth = "";
             var sdate = Convert.ToDateTime("20" + year + "-" + month + "-" + day + " 0:00:00");
 
             sdate = sdate.AddMonths(figure);
 
-            rmonth = sdate.ToString("yyyyMMdd");
-            rmonth = rmonth.Replace("/", "");
-            rmonth = rmonth.Substring(2);
-
-            return rmonth;
+            return sdate.ToString("yyyyMMdd").Substring(2);
         }
 
         /// <summary>
@@ -147,7 +141,7 @@ namespace 智能任务管理_阉割版_.BLL
                 case "文字闹钟":
                     var barrage = new Barrage();
                     barrage.GetValue(mingling);
-                    ((Control)barrage).Show();
+                    barrage.Show();
                     break;
             }
         }
@@ -218,8 +212,7 @@ namespace 智能任务管理_阉割版_.BLL
                     Implement(id, shijian, cishu, mingling, leixing);
                     break;
                 default:
-                    var result = riqi;
-                    var dateParts = result.Split(new[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
+                    var dateParts = riqi.Split(new[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
                     if (GetToday() == dateParts[0].Replace("-", "").Substring(2) || cishu.EndsWith("天") || cishu.EndsWith("月"))
                         Implement(id, dateParts[1], cishu, mingling, leixing);
                     break;
@@ -261,8 +254,7 @@ namespace 智能任务管理_阉割版_.BLL
         {
             string[] weekarr = { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
             // The array order matches DayOfWeek's numbering, where Sunday is 0.
-            var week = weekarr[Convert.ToInt32(DateTime.Now.DayOfWeek.ToString("d"))];
-            return week;
+            return weekarr[(int)DateTime.Now.DayOfWeek];
         }
 
         string GetTime()
@@ -291,7 +283,7 @@ namespace 智能任务管理_阉割版_.BLL
             // cannot block the child. This blocks the caller until the command finishes.
             p.StandardInput.WriteLine(cmd + "&exit");
             p.StandardInput.AutoFlush = true;
-            var output = p.StandardOutput.ReadToEnd();
+            p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             p.Close();
         }

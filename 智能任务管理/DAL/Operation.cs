@@ -73,8 +73,7 @@ namespace 智能任务管理_阉割版_.DAL
                 conn.Open();
                 using (var cmd = new SQLiteCommand())
                 {
-                    var strCom = "SELECT count(*) FROM renwu";
-                    cmd.CommandText = strCom;
+                    cmd.CommandText = "SELECT count(*) FROM renwu";
                     cmd.Connection = conn;
                     var reader = cmd.ExecuteReader();
                     reader.Read();

@@ -227,9 +227,9 @@ namespace 智能任务管理_阉割版_.BLL
         void Danshuangxiu()
         {
             var now = DateTime.Now;
-            var end = now.AddDays(-((int)now.DayOfWeek - 1 + 7));
-            var start = end.AddDays(6);
-            var week = start.ToString("yyyy-MM-dd").Replace("-", "").Substring(2);
+            var monday = now.AddDays(-((int)now.DayOfWeek - 1 + 7));
+            var sunday = monday.AddDays(6);
+            var week = sunday.ToString("yyyy-MM-dd").Replace("-", "").Substring(2);
 
             if (db.ExecuteScalar("SELECT 写入日期 from config where ID=1 ", "写入日期").ToString() == week)
             {

@@ -77,11 +77,11 @@ namespace 智能任务管理_阉割版_.DAL
                     cmd.Connection = conn;
                     var reader = cmd.ExecuteReader();
                     reader.Read();
-                    var s1 = reader.GetInt32(0);
+                    var count = reader.GetInt32(0);
                     reader.Close();
                     conn.Close();
                     conn.Dispose();
-                    return s1;
+                    return count;
                 }
             }
         }
